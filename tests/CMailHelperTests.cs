@@ -7,7 +7,7 @@ namespace MailHelper.Tests
     public class CMailHelperTests
     {
         // Sends through the interface as a caller does; a timer closes the failure box.
-        static bool Send(SimpleSmtpServer server, string strPort, string strTo, string strEnableSsl)
+        static bool Send(string strPort, string strTo, string strEnableSsl)
         {
             Timer timer = new Timer { Interval = 500 };
             timer.Tick += (sender, e) => { foreach (Form form in Application.OpenForms) { form.Close(); break; } };
@@ -23,7 +23,7 @@ namespace MailHelper.Tests
         {
             using (SimpleSmtpServer server = SimpleSmtpServer.Start())
             {
-                Assert.True(Send(server, server.Configuration.Port.ToString(), "bob@example.org", "0"));
+                Assert.True(Send(server.Configuration.Port.ToString(), "bob@example.org", "0"));
                 Assert.Equal(1, server.ReceivedEmailCount);
                 Assert.Equal("Hello", server.ReceivedEmail[0].Subject);
                 Assert.Equal("Body text", server.ReceivedEmail[0].MessageParts[0].BodyData);
@@ -38,7 +38,7 @@ namespace MailHelper.Tests
         {
             using (SimpleSmtpServer server = SimpleSmtpServer.Start())
             {
-                Assert.False(Send(server, strPort ?? server.Configuration.Port.ToString(), strTo, strEnableSsl));
+                Assert.False(Send(strPort ?? server.Configuration.Port.ToString(), strTo, strEnableSsl));
                 Assert.Equal(0, server.ReceivedEmailCount);
             }
         }
