@@ -18,7 +18,7 @@ namespace MailHelper
         {
             try
             {
-                SmtpClient client = new SmtpClient(strMailServer);
+                using SmtpClient client = new SmtpClient(strMailServer);
                 // Throws on a non-numeric or out-of-range port. The catch turns that into a false
                 // return, the same as a send failure.
                 client.Port = Convert.ToInt32(strPort);
@@ -36,7 +36,7 @@ namespace MailHelper
                 client.DeliveryMethod = SmtpDeliveryMethod.Network;
                 client.UseDefaultCredentials = false;
                 client.Credentials = new NetworkCredential(strUserName, strPassword);
-                MailMessage mailMessage = new MailMessage();
+                using MailMessage mailMessage = new MailMessage();
                 // Takes one address string. A malformed or empty value throws and yields false
                 // without sending.
                 mailMessage.To.Add(strTo);
